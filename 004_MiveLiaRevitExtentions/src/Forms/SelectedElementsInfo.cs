@@ -1,0 +1,63 @@
+using Autodesk.Revit.DB;
+
+#nullable disable
+namespace MiveLia.Revit.Extentions.Forms;
+
+/// <summary>
+/// Mutable record of one selected element's placement, kept so forms can show or restore it; every
+/// member can be reassigned after construction.
+/// </summary>
+public class SelectedElementsInfo
+{
+    #region Properties
+
+    private ElementId _id;
+    private XYZ _insertionPoint;
+    private Element _host;
+    private XYZ _facingOrientation;
+    private XYZ _handOrientation;
+    private double _rotation;
+
+    public XYZ HandOrientation { get => _handOrientation; set => _handOrientation = value; }
+
+    public XYZ FacingOrientation { get => _facingOrientation; set => _facingOrientation = value; }
+
+    public double Rotation { get => _rotation; set => _rotation = value; }
+
+    public Element Host { get => _host; set => _host = value; }
+
+    /// <summary>
+    /// Facing and hand orientation stay null and rotation stays 0 here, so readers of those
+    /// properties must handle elements captured without orientation data.
+    /// </summary>
+    public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host)
+    {
+        _id = id;
+        _insertionPoint = insertionPoint;
+        _host = host;
+    }
+
+    /// <summary>
+    /// Takes facing before rotation and hand orientation last.
+    /// </summary>
+    public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host, XYZ facing, double rotation,
+        XYZ handOrientation)
+    {
+        _id = id;
+        _insertionPoint = insertionPoint;
+        _host = host;
+        _facingOrientation = facing;
+        _rotation = rotation;
+        _handOrientation = handOrientation;
+    }
+
+    #endregion
+
+    #region Methods
+
+    public XYZ InsertionPoint { get => _insertionPoint; set => _insertionPoint = value; }
+
+    public ElementId Id { get => _id; set => _id = value; }
+
+    #endregion
+}

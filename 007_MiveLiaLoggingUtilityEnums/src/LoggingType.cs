@@ -1,0 +1,15 @@
+using System.ComponentModel;
+namespace MiveLia.LoggingUtility.Enums;
+
+/// <summary>
+/// Each member carries a Description holding the display text written to output.
+/// </summary>
+public enum LoggingType
+{
+    [Description("EMPTY")] Empty = 0,
+
+    [Description("DEBUG")] Debug = 1,
+    [Description("ERROR")] Error = 2,
+    [Description("SOFT ERROR")] SoftError = 3,
+    [Description("HARD ERROR")] HardError = 4,
+}

@@ -1,0 +1,16 @@
+using MiveLia.CommonControls.UI.TreeConfiguration.Classes;
+
+namespace MiveLia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
+{
+    /// <summary>
+    /// Plain tab with only a caption and a tag. It has no preview images.
+    /// </summary>
+    public class TreeWindowTab : TreeViewTabProviderBase
+    {
+        public TreeWindowTab(string displayName, string tag)
+        {
+            TAG = tag;
+            DisplayName = displayName;
+        }
+    }
+}
