@@ -1,5 +1,4 @@
 using MiveLia.Utilities.FileUtils;
-using MiveLia.Utilities.IntegratedSecurity;
 using MiveLia.Utilities.SerializationUtils;
 using Autodesk.Revit.UI;
 using System;
