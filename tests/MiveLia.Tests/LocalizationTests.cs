@@ -46,3 +46,41 @@ namespace MiveLia.Tests
         }
     }
 }
+
+namespace MiveLia.Tests
+{
+    using MiveLia.SmartBrowser.Mui;
+    using MiveLia.Wpf.Controls.Converters;
+
+    public class SmartBrowserMuiTests
+    {
+        private class BrowserForm : Form
+        {
+        }
+
+        [Fact]
+        public void LooksUpItsOwnTableOrTheCallersForArguments()
+        {
+            Assert.Equal("default", SmartBrowserMui.GetString("testGreeting", "default"));
+            Assert.Equal("3 of 4", SmartBrowserMui.GetString("testFormat", new object[] { 3, 4 }));
+
+            using var form = new BrowserForm();
+            var title = new Label { Name = "labelTitle" };
+            form.Controls.Add(title);
+            SmartBrowserMui.SetControlsText(form);
+            Assert.Equal("Title text", title.Text);
+        }
+    }
+
+    public class TranslateExtensionTests
+    {
+        [Fact]
+        public void TranslatesFromTheControlsTableWithPostfixAndUpperCase()
+        {
+            Assert.Equal("OK", new TranslateExtension("globalCaptionOk", "x").ProvideValue(null));
+            Assert.Equal("CANCEL:", new TranslateExtension { Key = "globalCaptionCancel", Postfix = ":", ToUpper = true }.ProvideValue(null));
+            Assert.Equal("Fallback", new TranslateExtension("missingKey", "Fallback").ProvideValue(null));
+            Assert.Equal("missingKey!", new TranslateExtension { Key = "missingKey", Postfix = "!" }.ProvideValue(null));
+        }
+    }
+}
