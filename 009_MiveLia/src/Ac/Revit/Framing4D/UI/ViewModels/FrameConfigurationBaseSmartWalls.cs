@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using MiveLia.Repository;
 using MiveLia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 
 

@@ -3,7 +3,6 @@ using Autodesk.Revit.DB;
 using System.Windows;
 using System.Xml.Serialization;
 using MiveLia.Common;
-using MiveLia.ElementUtils.Curtains;
 using MiveLia.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 using System.Windows.Media.Imaging;
 using System.Windows.Media;

@@ -1,6 +1,4 @@
 using System.Windows;
-using MiveLia.Revit.FramingExtensions4D.Classes.Library.ViewModel;
-using MiveLia.Revit.FramingExtensions4D.Classes.Library.ViewModel.Base;
 
 namespace MiveLia.Revit.FramingExtensions4D.Classes.Library.View;
 

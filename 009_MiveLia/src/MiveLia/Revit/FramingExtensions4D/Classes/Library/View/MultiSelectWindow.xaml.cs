@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using MiveLia.Revit.FramingExtensions4D.Classes.Library.ViewModel;
 
 namespace MiveLia.Revit.FramingExtensions4D.Classes.Library.View;
 

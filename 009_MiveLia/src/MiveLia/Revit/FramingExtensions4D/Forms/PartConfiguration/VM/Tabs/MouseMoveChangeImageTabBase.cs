@@ -38,6 +38,15 @@ namespace MiveLia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         }
 
         /// <summary>
+        /// Adding and removing are allowed only while canAddTab and canRemoveTab say so.
+        /// </summary>
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction,
+            WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab)
+            : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+        }
+
+        /// <summary>
         /// Restores the default pair, e.g. a folder plus "Name_2D.png" and "Name_3D.png".
         /// BaseImagePath and BaseImageName must be set before this is called.
         /// </summary>

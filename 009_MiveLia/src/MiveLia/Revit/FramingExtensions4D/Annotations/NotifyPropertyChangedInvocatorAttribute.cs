@@ -1,0 +1,12 @@
+using System;
+
+namespace MiveLia.Revit.FramingExtensions4D.Annotations
+{
+    /// <summary>
+    /// Marks the method that raises PropertyChanged for the property named by its argument.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,20 @@
+// Plain stand-in for the WPF drag-and-drop library (not served here): the two attached properties
+// that mark an items control as drag source and drop target. The drag handling itself is the
+// library's and is not rebuilt.
+using System.Windows;
+
+namespace GongSolutions.Wpf.DragDrop
+{
+    public static class DragDrop
+    {
+        public static readonly DependencyProperty IsDragSourceProperty =
+            DependencyProperty.RegisterAttached("IsDragSource", typeof(bool), typeof(DragDrop), new PropertyMetadata(false));
+
+        public static readonly DependencyProperty IsDropTargetProperty =
+            DependencyProperty.RegisterAttached("IsDropTarget", typeof(bool), typeof(DragDrop), new PropertyMetadata(false));
+
+        public static void SetIsDragSource(UIElement target, bool value) => target.SetValue(IsDragSourceProperty, value);
+
+        public static void SetIsDropTarget(UIElement target, bool value) => target.SetValue(IsDropTargetProperty, value);
+    }
+}
