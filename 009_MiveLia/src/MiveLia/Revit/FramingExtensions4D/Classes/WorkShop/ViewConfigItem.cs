@@ -45,7 +45,7 @@ namespace MiveLia.Revit.FramingExtensions4D.Classes.WorkShop
                             }
                             catch   // if failed, make new name and retry
                             {
-                                viewName = name + i;
+                                viewName = vName.TrimEnd(' ') + " " + i;
                             }
                         }
                     }
