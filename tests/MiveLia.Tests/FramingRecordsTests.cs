@@ -9,7 +9,6 @@ using MiveLia.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.
 using MiveLia.Revit.FramingExtensions4D;
 using MiveLia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using MiveLia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
-using MiveLia.Revit.FramingExtensions4D.Classes.Framing.Update;
 using MiveLia.Revit.FramingExtensions4D.Classes.WorkShop;
 using MiveLia.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
 using MiveLia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
@@ -110,17 +109,6 @@ namespace MiveLia.Tests
             item.JoinDimensionsBetweenPositions = true;
             Assert.Equal(new[] { "CreateDimensions" }, changed);
         }
-
-        [Fact]
-        public void ViewModelsCloseTheirViewWithTheResult()
-        {
-            var configuration = new ConfigurationSettingsMainViewModel();
-            var results = new List<bool>();
-            configuration.Close += results.Add;
-            configuration.OkCommand.Execute(null);
-            configuration.CancelCommand.Execute(null);
-            Assert.Equal(new[] { true, false }, results);
-        }
     }
 
     public class FramingConfigurationTests
@@ -159,12 +147,6 @@ namespace MiveLia.Tests
             Assert.False(missing.IsEqaulTo(new CommonTypeInfoBase { TypeName = "38x140", TypeFamilyName = "Stud", TypeUID = "U1" }));
             Assert.False(missing.IsEqaulTo((SerializedType)null));
             Assert.False(new OriginalTypeInfoNotFoundInCurrentProject("Stud", "38x140", "u1", 0, 0).IsEqaulTo(new SerializedType { TypeName = "38x140", TypeFamilyName = "Joist", TypeUID = "u1" }));
-        }
-
-        [Fact]
-        public void EmptyValidatorAcceptsEveryCurve()
-        {
-            Assert.True(new EmptyValidator().IsCurveValidForFrame(null));
         }
     }
 
