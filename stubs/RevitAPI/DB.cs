@@ -12,8 +12,6 @@ namespace Autodesk.Revit.DB
         public ElementId(long id) { Value = id; }
         public long Value { get; }
         public override string ToString() => Value.ToString();
-        public override bool Equals(object obj) => obj is ElementId other && other.Value == Value;
-        public override int GetHashCode() => Value.GetHashCode();
     }
 
     /// <summary>A model: it holds its elements and hands out their ids.</summary>

@@ -20,7 +20,7 @@ namespace Autodesk.Revit.ApplicationServices
 
 namespace Autodesk.Revit.UI
 {
-    public enum Result { Succeeded, Failed, Cancelled }
+    public enum Result { Succeeded }
 
     public class UIControlledApplication
     {

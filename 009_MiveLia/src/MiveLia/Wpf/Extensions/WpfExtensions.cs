@@ -38,11 +38,6 @@ namespace MiveLia.Wpf.Extensions.EventsHandlers.WeakAction
         }
 
         /// <summary>
-        /// Whether the delegate can still run: static, or its target not yet collected.
-        /// </summary>
-        public bool IsAlive => _static != null || _target.IsAlive;
-
-        /// <summary>
         /// Runs the delegate while its target lives; gives null once the target is gone.
         /// </summary>
         protected object Invoke(params object[] arguments)
