@@ -41,6 +41,10 @@ namespace MiveLia.Tests
 
             Assert.False(item.SetViewName(view, "Section 1", tryToSetOtherNameIfFailedToSetPassedOne: true, addErrorsToLog: false));
             Assert.Single(AssemblyErrorLoger.Items);
+
+            Assert.False(item.SetViewName(view, "Section 12"));
+            Assert.Equal("Section 2", view.Name);
+            Assert.Equal(2, AssemblyErrorLoger.Items.Count);
             Assert.True(item.SetViewName(null, "x"));
         }
     }

@@ -142,8 +142,7 @@ namespace MiveLia.Tests
 
             var wall = new TreeNodesInfoVM(FrameHostType.WallFrame);
             Assert.Equal("WindowFraming_Header", wall.GetPreviewImage("OpeningFraming", StudType.TopSupportHeaderStud));
-            Assert.Equal("pack://application:,,,/MiveLia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
-                wall.GetPreviewImage("WindowFraming", StudType.VerticalStud));
+            Assert.Equal("WindowFraming", wall.GetPreviewImage("WindowFraming", StudType.VerticalStud));
             Assert.Equal("WallFraming_Bottom_Plate", wall.GetPreviewImage("Bottom_Plate_Other", StudType.BottomStud));
             Assert.Equal("OpeningFrame", wall.GetPreviewImage("Any", StudType.INVALID));
 

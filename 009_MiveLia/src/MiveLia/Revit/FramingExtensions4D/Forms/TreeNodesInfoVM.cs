@@ -31,7 +31,7 @@ namespace MiveLia.Revit.FramingExtensions4D.Forms
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(
             FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""),
             "pack://application:,,,/MiveLia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
-            "WindowFraming", "pack://application:,,,/MiveLia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            "WindowFraming", "WindowFraming");
 
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(
             FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""),

@@ -51,7 +51,13 @@ namespace MiveLia.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                     else
                     {
-                        view.SetViewName(viewNamePrefix + name);                 // set the requested name, success is tested in the next code.
+                        try
+                        {
+                            view.SetViewName(viewNamePrefix + name);             // set the requested name, success is tested in the next code.
+                        }
+                        catch   // a taken name throws: the name stays unchanged and is logged below
+                        {
+                        }
                     }
                     // Compared with the requested name, so a numbered alternative that was applied
                     // still returns false and can be logged.
