@@ -219,8 +219,10 @@ namespace MiveLia.Tests
         {
             using var session = new TestSession();
             SerializeXml(new Settings { Name = "r" }, "old.xml");
-            RenameFile("old.xml", "new.xml");
+            Assert.True(RenameFile("old.xml", "new.xml"));
             Assert.False(File.Exists(GetFilePath("old.xml")));
+            Assert.Equal("r", ((Settings)DeserializeXml(typeof(Settings), "new.xml")).Name);
+            Assert.False(RenameFile("old.xml", "new.xml"));
             Assert.Equal("r", ((Settings)DeserializeXml(typeof(Settings), "new.xml")).Name);
 
             string copied = CopyFile2IsolatedStorage(GetFilePath("new.xml"), "copy.xml");
@@ -292,8 +294,8 @@ namespace MiveLia.Tests
         {
             ColorRGB black = ColorRGB.FromHSL(0.3, 1, 0);
             Assert.Equal((0, 0, 0), (black.R, black.G, black.B));
-            ColorRGB gray = ColorRGB.FromHSL(1.0, 1, 0.5);
-            Assert.Equal((128, 128, 128), (gray.R, gray.G, gray.B));
+            ColorRGB red = ColorRGB.FromHSL(1.0, 1, 0.5);
+            Assert.Equal((255, 0, 0), (red.R, red.G, red.B));
             Assert.Equal(255, ColorRGB.FromHSLA(0, 0, 1, 7).A);
             Assert.Throws<OverflowException>(() => ColorRGB.FromHSLA(0, 0, 1, -1));
         }

@@ -305,7 +305,7 @@ namespace MiveLia.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-                                newName = Path.Combine(folderName, newFileName);
+                                newName = Path.Combine(folderName, Path.GetDirectoryName(FileName), newFileName);
                                 i++;
                             } while (File.Exists(newName));
                         }
@@ -317,7 +317,7 @@ namespace MiveLia.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-                                newName = Path.Combine(folderName, newFileName);
+                                newName = Path.Combine(folderName, Path.GetDirectoryName(FileName), newFileName);
                                 i++;
                             } while (File.Exists(newName));
                         }
@@ -409,7 +409,7 @@ namespace MiveLia.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-                                newName = Path.Combine(folderName, newFileName);
+                                newName = Path.Combine(folderName, Path.GetDirectoryName(FileName), newFileName);
                                 i++;
                             } while (File.Exists(newName));
                         }
@@ -421,7 +421,7 @@ namespace MiveLia.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-                                newName = Path.Combine(folderName, newFileName);
+                                newName = Path.Combine(folderName, Path.GetDirectoryName(FileName), newFileName);
                                 i++;
                             } while (File.Exists(newName));
                         }
@@ -552,7 +552,7 @@ namespace MiveLia.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-                                fullPath = Path.Combine(folder, newFileName);
+                                fullPath = Path.Combine(folder, Path.GetDirectoryName(FileName), newFileName);
                                 i++;
                             } while (File.Exists(fullPath));
                         }
@@ -564,7 +564,7 @@ namespace MiveLia.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-                                fullPath = Path.Combine(folder, newFileName);
+                                fullPath = Path.Combine(folder, Path.GetDirectoryName(FileName), newFileName);
                                 i++;
                             } while (File.Exists(fullPath));
                         }
@@ -721,21 +721,24 @@ namespace MiveLia.Utilities.AppDomainUtils
         /// </summary>
         /// <param name="pathOld"></param>
         /// <param name="pathNew"></param>        
-        public static void RenameFile(string pathOld, string pathNew)
+        /// <returns>false when the file could not be moved; an existing target is then kept</returns>
+        public static bool RenameFile(string pathOld, string pathNew)
         {
             try
             {
-                // The target is deleted first. The copy and then delete make this a move, and any
-                // failure is silently ignored.
+                // The copy overwrites the target, so a missing or locked source leaves it in
+                // place. The source is deleted after the copy, which makes this a move.
                 string oldPath = GetFileName(pathOld, false);
-                string newPath = GetFileName(pathNew, true);
+                string newPath = GetFileName(pathNew, false);
 
-                System.IO.File.Copy(oldPath, newPath);
+                System.IO.File.Copy(oldPath, newPath, true);
                 System.IO.File.Delete(oldPath);
+                return true;
             }
             catch (Exception EX)
             {
             }
+            return false;
         }
 
         public static void SerializeXmlWithPath(Object oSerializationObject, string fullPath)

@@ -247,9 +247,7 @@ namespace MiveLia.Utilities.AppDomainUtils
             try
             {
                 string helpUrl = GetHelpUrl();
-                // GetHelpUrl defaults to an empty string, not null, so an empty link can still be
-                // passed to OpenLink.
-                if (helpUrl != null)
+                if (!string.IsNullOrEmpty(helpUrl))
                 {
                     HttpLinkLauncher.OpenLink(helpUrl);
                 }

@@ -77,9 +77,9 @@ namespace MiveLia.Utilities.ColorUtilities
                 // m = 0.5 - 0.375 = 0.125.
                 m = L + L - v;
                 sv = (v - m) / v;
-                // Scaling H into 0..6 picks one of six 60-degree sectors. H=1.0 gives sextant 6,
-                // which no case matches, so the channels stay gray at L.
-                H *= 6.0;
+                // Scaling H into 0..6 picks one of six 60-degree sectors. Hue is a circle, so
+                // H=1.0 wraps to 0 (red).
+                H = (H % 1.0) * 6.0;
                 sextant = (int)H;
                 fract = H - sextant;
                 vsf = v * sv * fract;
