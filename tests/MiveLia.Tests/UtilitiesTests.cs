@@ -228,7 +228,8 @@ namespace MiveLia.Tests
             string copied = CopyFile2IsolatedStorage(GetFilePath("new.xml"), "copy.xml");
             Assert.Equal(GetFilePath("copy.xml"), copied);
             Assert.True(File.Exists(copied));
-            Assert.Equal(string.Empty, CopyFile2IsolatedStorage(GetFilePath("none.xml"), "copy2.xml"));
+            Assert.Equal(string.Empty, CopyFile2IsolatedStorage(GetFilePath("none.xml"), "copy.xml"));
+            Assert.True(File.Exists(copied));
 
             DeleteFile("copy.xml");
             Assert.False(File.Exists(copied));

@@ -805,12 +805,12 @@ namespace MiveLia.Utilities.AppDomainUtils
 
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            // Any existing destination is deleted first. On a failed copy, an empty string is
-            // returned instead of the path.
-            string fullPath = GetFileName(destinationFileName, DeleteIfExist: true);
+            // Any existing destination is overwritten by the copy. On a failed copy, it is kept
+            // and an empty string is returned instead of the path.
+            string fullPath = GetFileName(destinationFileName, DeleteIfExist: false);
             try
             {
-                File.Copy(sourceFullFileName, fullPath);
+                File.Copy(sourceFullFileName, fullPath, true);
                 return fullPath;
             }
             catch
