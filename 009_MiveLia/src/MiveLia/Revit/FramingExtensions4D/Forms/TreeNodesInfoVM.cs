@@ -449,21 +449,20 @@ namespace MiveLia.Revit.FramingExtensions4D.Forms
             tree.VConnection.IsVisible = false;
             tree.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor", "");
 
-            // The local is named floor but holds "Roof". For example, "OpeningFrame" becomes
-            // "RoofOpeningFrame".
-            string floor = "Roof";
-            tree.WallFraming.PreviewResourceImage = floor + tree.WallFraming.PreviewResourceImage;
-            tree.WindowFraming.PreviewResourceImage = floor + tree.WindowFraming.PreviewResourceImage;
-            tree.DoorFraming.PreviewResourceImage = floor + tree.DoorFraming.PreviewResourceImage;
-            tree.OpeningFraming.PreviewResourceImage = floor + tree.OpeningFraming.PreviewResourceImage;
-            tree.LConnection.PreviewResourceImage = floor + tree.LConnection.PreviewResourceImage;
-            tree.TConnection.PreviewResourceImage = floor + tree.TConnection.PreviewResourceImage;
-            tree.FConnection.PreviewResourceImage = floor + tree.FConnection.PreviewResourceImage;
-            tree.VConnection.PreviewResourceImage = floor + tree.VConnection.PreviewResourceImage;
-            tree.Ridge.PreviewResourceImage = floor + tree.Ridge.PreviewResourceImage;
-            tree.Nogging.PreviewResourceImage = floor + tree.Nogging.PreviewResourceImage;
-            tree.Nogging2.PreviewResourceImage = floor + tree.Nogging2.PreviewResourceImage;
-            tree.VerticalNogging.PreviewResourceImage = floor + tree.VerticalNogging.PreviewResourceImage;
+            // For example, "OpeningFrame" becomes "RoofOpeningFrame".
+            string roof = "Roof";
+            tree.WallFraming.PreviewResourceImage = roof + tree.WallFraming.PreviewResourceImage;
+            tree.WindowFraming.PreviewResourceImage = roof + tree.WindowFraming.PreviewResourceImage;
+            tree.DoorFraming.PreviewResourceImage = roof + tree.DoorFraming.PreviewResourceImage;
+            tree.OpeningFraming.PreviewResourceImage = roof + tree.OpeningFraming.PreviewResourceImage;
+            tree.LConnection.PreviewResourceImage = roof + tree.LConnection.PreviewResourceImage;
+            tree.TConnection.PreviewResourceImage = roof + tree.TConnection.PreviewResourceImage;
+            tree.FConnection.PreviewResourceImage = roof + tree.FConnection.PreviewResourceImage;
+            tree.VConnection.PreviewResourceImage = roof + tree.VConnection.PreviewResourceImage;
+            tree.Ridge.PreviewResourceImage = roof + tree.Ridge.PreviewResourceImage;
+            tree.Nogging.PreviewResourceImage = roof + tree.Nogging.PreviewResourceImage;
+            tree.Nogging2.PreviewResourceImage = roof + tree.Nogging2.PreviewResourceImage;
+            tree.VerticalNogging.PreviewResourceImage = roof + tree.VerticalNogging.PreviewResourceImage;
             tree.Brace.PreviewResourceImage = tree.Brace.PreviewResourceImage;
 
             return tree;
@@ -1104,24 +1103,24 @@ namespace MiveLia.Revit.FramingExtensions4D.Forms
         /// </summary>
         public string GetPreviewImage(string tag, StudType studType)
         {
-            string CT = "";
+            string prefix = "";
             switch (Ct)
             {
                 case Config.ConfigurationType.VerticalSiding:
-                    CT = "VerticalSiding";
+                    prefix = "VerticalSiding";
                     break;
                 case Config.ConfigurationType.WoodLog:
                 // Log and Siding share the "Log" preview set.
-                case Config.ConfigurationType.Siding: CT = "Log"; break;
+                case Config.ConfigurationType.Siding: prefix = "Log"; break;
                 // Batting previews use the "Horizontal Nailer" prefix, with a space, such as
                 // "Horizontal NailerOpeningFrame".
-                case Config.ConfigurationType.Batting: CT = "Horizontal Nailer"; break;
+                case Config.ConfigurationType.Batting: prefix = "Horizontal Nailer"; break;
                 case Config.ConfigurationType.Wood:
                     // Wood on any host other than a wall maps to "Floor", roof included, so roof
                     // wood previews share the floor keys here.
                     if (Ft != FrameHostType.WallFrame)
                     {
-                        CT = "Floor";
+                        prefix = "Floor";
                     }
                     break;
                 default:
@@ -1132,28 +1131,28 @@ namespace MiveLia.Revit.FramingExtensions4D.Forms
                 switch (tag)
                 {
                     // Opening and window tabs share the window preview set. Stud types without a
-                    // case here fall back to the node's own preview key, which has no CT prefix.
+                    // case here fall back to the node's own preview key, which has no prefix.
                     case "OpeningFraming":
                     case "WindowFraming":
                         switch (studType)
                         {
                             case StudType.TopSupportHeaderStud:
                             case StudType.HeaderStud:
-                                return CT + "WindowFraming_Header";
+                                return prefix + "WindowFraming_Header";
                             case StudType.KingStud:
-                                return CT + "WindowFraming_King_Studs";
+                                return prefix + "WindowFraming_King_Studs";
                             case StudType.SillStud:
-                                return CT + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
                             case StudType.TrimmerStud:
-                                return CT + "WindowFraming_Trimmer_Studs";
+                                return prefix + "WindowFraming_Trimmer_Studs";
                             case StudType.TopTrimmerStud:
-                                return CT + "WindowFraming_Top_Trimmer_Studs";
+                                return prefix + "WindowFraming_Top_Trimmer_Studs";
                             case StudType.BottomCripleStud:
-                                return CT + "WindowFraming_Bottom_Cripple_Studs";
+                                return prefix + "WindowFraming_Bottom_Cripple_Studs";
                             case StudType.TopCrippleStud:
-                                return CT + "WindowFraming_Top_Cripple_Studs";
+                                return prefix + "WindowFraming_Top_Cripple_Studs";
                             case StudType.BottomTrimmerStud:
-                                return CT + "WindowFraming_Bottom_Trimmer_Studs";
+                                return prefix + "WindowFraming_Bottom_Trimmer_Studs";
                             default:
                                 return WindowFraming.PreviewResourceImage;
 
@@ -1163,19 +1162,19 @@ namespace MiveLia.Revit.FramingExtensions4D.Forms
                         {
                             case StudType.TopSupportHeaderStud:
                             case StudType.HeaderStud:
-                                return CT + "DoorFraming_Header";
+                                return prefix + "DoorFraming_Header";
                             case StudType.KingStud:
-                                return CT + "DoorFraming_King_Studs";
+                                return prefix + "DoorFraming_King_Studs";
                             // Door sills use the window sill preview key. Door stud types without
                             // a case fall back to DoorFraming's preview key.
                             case StudType.SillStud:
-                                return CT + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
                             case StudType.TrimmerStud:
-                                return CT + "DoorFraming_Trimmer_Studs";
+                                return prefix + "DoorFraming_Trimmer_Studs";
                             case StudType.TopTrimmerStud:
-                                return CT + "DoorFraming_Top_Trimmer_Studs";
+                                return prefix + "DoorFraming_Top_Trimmer_Studs";
                             case StudType.TopCrippleStud:
-                                return CT + "DoorFraming_Top_Cripple_Studs";
+                                return prefix + "DoorFraming_Top_Cripple_Studs";
                             default:
                                 return DoorFraming.PreviewResourceImage;
                         }
@@ -1188,7 +1187,7 @@ namespace MiveLia.Revit.FramingExtensions4D.Forms
                             case StudType.WallEndFEnd:
                             case StudType.OpeningFrame:
                             default:
-                                return CT + "OpeningFrame";
+                                return prefix + "OpeningFrame";
                             case StudType.BottomStud:
                                 // Only the two listed plate variants keep their tag in the key.
                                 // For example, "Bottom_Plate_Cut" gives
@@ -1197,20 +1196,20 @@ namespace MiveLia.Revit.FramingExtensions4D.Forms
                                 switch (tag)
                                 {
                                     case "Bottom_Plate_Cut":
-                                        return CT + "WallFraming_" + tag;
+                                        return prefix + "WallFraming_" + tag;
                                     case "Bottom_Plate__Not_Cut":
-                                        return CT + "WallFraming_" + tag;
+                                        return prefix + "WallFraming_" + tag;
 
                                 }
-                                return CT + "WallFraming_" + "Bottom_Plate";
+                                return prefix + "WallFraming_" + "Bottom_Plate";
                             case StudType.NoggingStud:
                                 // The tag itself becomes the key. For example, the Log prefix with
                                 // "Nogging" gives "LogNogging".
-                                return CT + tag;
+                                return prefix + tag;
                             case StudType.VerticalStud:
-                                return CT + "WallFraming_Vertical_Stud";
+                                return prefix + "WallFraming_Vertical_Stud";
                             case StudType.TopStud:
-                                return CT + "WallFraming_Top_Plate";
+                                return prefix + "WallFraming_Top_Plate";
                         }
                 }
             }
@@ -1281,23 +1280,23 @@ namespace MiveLia.Revit.FramingExtensions4D.Forms
                                                 {
                                                     foreach (RuleParameterExtended rpe in dtb.RuleParameters)
                                                     {
-                                                        if (rpe.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> invalidStudTypes)
+                                                        if (rpe.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> nestedStudTypes)
                                                         {
-                                                            foreach (IRuleParameterExtendedProvider irp in invalidStudTypes)
+                                                            foreach (IRuleParameterExtendedProvider irp in nestedStudTypes)
                                                             {
                                                                 if (irp != null && irp.TAG != "CustomHeaderSill" && irp.TAG != "CustomDisplayName")
                                                                 {
-                                                                    string invalidDisplayName = GetTabName(Ct, irp.TAG, irp.GroupName, irp.StudsType, mt);
+                                                                    string nestedDisplayName = GetTabName(Ct, irp.TAG, irp.GroupName, irp.StudsType, mt);
                                                                     switch (irp)
                                                                     {
-                                                                        case NoggingInfoVM invalidNoggingInfoVm:
-                                                                            irp.DisplayName = invalidDisplayName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(invalidNoggingInfoVm.Index);
+                                                                        case NoggingInfoVM nestedNoggingInfoVm:
+                                                                            irp.DisplayName = nestedDisplayName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nestedNoggingInfoVm.Index);
                                                                             break;
-                                                                        case NoggingBlockVm invalidNoggingBlockVm:
-                                                                            irp.DisplayName = invalidDisplayName + invalidNoggingBlockVm.GetIndexString();
+                                                                        case NoggingBlockVm nestedNoggingBlockVm:
+                                                                            irp.DisplayName = nestedDisplayName + nestedNoggingBlockVm.GetIndexString();
                                                                             break;
                                                                         default:
-                                                                            irp.DisplayName = invalidDisplayName;
+                                                                            irp.DisplayName = nestedDisplayName;
                                                                             break;
                                                                     }
                                                                 }
