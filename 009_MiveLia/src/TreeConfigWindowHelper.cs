@@ -27,7 +27,7 @@ public static class TreeConfigWindowHelper
                 "pack://application:,,,/MiveLia.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\Templates.xaml",
                 UriKind.RelativeOrAbsolute)
         };
-        var templates2 = new ResourceDictionary
+        var configTemplates = new ResourceDictionary
         {
             Source = new Uri(
                 "pack://application:,,,/MiveLia.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\ConfigTemplates.xaml",
@@ -41,21 +41,21 @@ public static class TreeConfigWindowHelper
                 UriKind.RelativeOrAbsolute)
         };
 
-        var tabTemplates2 = new ResourceDictionary
+        var customJoinTabTemplates = new ResourceDictionary
         {
             Source = new Uri(
                 "pack://application:,,,/MiveLia.Revit.FramingExtensions4D;component\\Classes\\Joins\\CustomFramingJoins\\ViewModel\\CustomJoinVmTabTemplates.xaml",
                 UriKind.RelativeOrAbsolute)
         };
 
-        var tabTemplates3 = new ResourceDictionary
+        var hipValleyTabTemplates = new ResourceDictionary
         {
             Source = new Uri(
                 "pack://application:,,,/MiveLia.Revit.FramingExtensions4D;component\\Classes\\Roof\\HipValley\\HipValleyConfigVmTabTemplates.xaml",
                 UriKind.RelativeOrAbsolute)
         };
 
-        var tabTemplates4 = new ResourceDictionary
+        var dimensioningTabTemplates = new ResourceDictionary
         {
             Source = new Uri(
                 "pack://application:,,,/MiveLia.Revit.FramingExtensions4D;component\\Forms\\FramingDimensioning\\UI\\Resources\\TemplateResources\\TabTemplates.xaml",
@@ -84,11 +84,11 @@ public static class TreeConfigWindowHelper
         window.Resources.MergedDictionaries.Add(combobox);
         window.Resources.MergedDictionaries.Add(headers);
         window.Resources.MergedDictionaries.Add(templates);
-        window.Resources.MergedDictionaries.Add(templates2);
+        window.Resources.MergedDictionaries.Add(configTemplates);
         window.Resources.MergedDictionaries.Add(tabTemplates);
-        window.Resources.MergedDictionaries.Add(tabTemplates2);
-        window.Resources.MergedDictionaries.Add(tabTemplates3);
-        window.Resources.MergedDictionaries.Add(tabTemplates4);
+        window.Resources.MergedDictionaries.Add(customJoinTabTemplates);
+        window.Resources.MergedDictionaries.Add(hipValleyTabTemplates);
+        window.Resources.MergedDictionaries.Add(dimensioningTabTemplates);
         window.Resources.MergedDictionaries.Add(tabTemplatesCnc);
         window.Resources.MergedDictionaries.Add(tabTemplatesTrussNumberingSetup);
     }
@@ -99,11 +99,11 @@ public static class TreeConfigWindowHelper
     /// </summary>
     public static void SetTrussNumberingTemplateDictionaries(TreeConfigMainWindow window)
     {
-        var tabTemplatesTrussNumberingSetup = new ResourceDictionary
+        var tabTrussMemberMark = new ResourceDictionary
         {
             Source = new Uri("pack://application:,,,/MiveLia.Revit.FramingExtensions4D;component\\TrussRT\\TrussMemberMark\\View\\TrussMemberMarkTabTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
-        window.Resources.MergedDictionaries.Add(tabTemplatesTrussNumberingSetup);
+        window.Resources.MergedDictionaries.Add(tabTrussMemberMark);
     }
 
    

@@ -9,10 +9,9 @@ public class VisibilityVM : INotifyPropertyChanged
     private bool _front = true;
     private bool _side = true;
     /// <summary>
-    /// Backing field for IsMainGeomentryFrontReadOnly despite its name; true means the front option
-    /// is locked on.
+    /// Backing field for IsMainGeomentryFrontReadOnly; true means the front option is locked on.
     /// </summary>
-    private bool _isMainGeomentryFrontEnabled = true;
+    private bool _isMainGeomentryFrontReadOnly = true;
 
     public VisibilityVM()
     {
@@ -86,10 +85,10 @@ public class VisibilityVM : INotifyPropertyChanged
     [XmlIgnore]
     public bool IsMainGeomentryFrontReadOnly
     {
-        get => this._isMainGeomentryFrontEnabled;
+        get => this._isMainGeomentryFrontReadOnly;
         set
         {
-            this._isMainGeomentryFrontEnabled = value;
+            this._isMainGeomentryFrontReadOnly = value;
             this.OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
         }
     }
