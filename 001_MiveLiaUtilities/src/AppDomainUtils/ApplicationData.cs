@@ -522,8 +522,7 @@ namespace MiveLia.Utilities.AppDomainUtils
             string folder = System.IO.Path.Combine(productFolder, subProductFolder);
             string fullPathFolder = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), folder);
 
-            string fullPath = GetFullPath(fullPathFolder, sFileName, FileExistsAction.None);
-            return fullPath;
+            return GetFullPath(fullPathFolder, sFileName, FileExistsAction.None);
         }
         /// <summary>
         /// Does not create the folder. With None, the path is returned unchanged whether or not the

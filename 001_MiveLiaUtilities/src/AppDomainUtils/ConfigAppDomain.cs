@@ -17,7 +17,7 @@ namespace MiveLia.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG82.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG82.LibraryPathFull", "");
 
         }
 
@@ -35,7 +35,7 @@ namespace MiveLia.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG82.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG82.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -58,7 +58,7 @@ namespace MiveLia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("MiveLia.Domain.LibraryPath", "").ToString();
+                return GetValue("MiveLia.Domain.LibraryPath", "");
             }
             catch
             {
@@ -73,7 +73,7 @@ namespace MiveLia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();                
+                return GetValue("Ac.Domain.DataFolderPath", "");                
             }
             catch
             {
@@ -204,7 +204,7 @@ namespace MiveLia.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG82.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG82.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -213,13 +213,13 @@ namespace MiveLia.Utilities.AppDomainUtils
         }
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG82.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG82.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
             //4 example T4RSmartCopyPaste
-            return GetValue("PelreLiaRevitBidExtentionsG82.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG82.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -230,7 +230,7 @@ namespace MiveLia.Utilities.AppDomainUtils
         public static string GetDisplayVersion()
         {
             //4 example 1.0.0.0
-            return GetValue("PelreLiaRevitBidExtentionsG82.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG82.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -240,7 +240,7 @@ namespace MiveLia.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG82.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG82.ProgramDataForlder", "");
         }
         public static void ShowHelp()
         {
@@ -296,7 +296,7 @@ namespace MiveLia.Utilities.AppDomainUtils
                 var ParameterAppGuid = component.Parameters.Find(x => x.Key == "AppGuid");
                 if (ParameterAppGuid != null && !string.IsNullOrWhiteSpace(ParameterAppGuid.Value))
                 {
-                    string helpUrl = GetValue(ParameterAppGuid.Value + "HelpUrl", "") as string;
+                    string helpUrl = GetValue(ParameterAppGuid.Value + "HelpUrl", "");
                     if (!string.IsNullOrWhiteSpace(helpUrl))
                     {
                         return helpUrl;

@@ -31,8 +31,7 @@ namespace MiveLia.Utilities.ColorUtilities
         public static implicit operator Color(ColorRGB rgb)
         {
             // Alpha goes first because Color.FromArgb takes (alpha, red, green, blue).
-            var c = Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
-            return c;
+            return Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
         }
 
         public static explicit operator ColorRGB(Color c)
@@ -143,8 +142,7 @@ namespace MiveLia.Utilities.ColorUtilities
         {
             get
             {
-                float h = ((Color)this).GetHue();
-                return h / 360f;
+                return ((Color)this).GetHue() / 360f;
             }
         }
         /// <summary>
@@ -155,16 +153,14 @@ namespace MiveLia.Utilities.ColorUtilities
         {
             get
             {
-                float s = ((Color)this).GetSaturation();
-                return s;
+                return ((Color)this).GetSaturation();
             }
         }
         public float L //Color.GetBrightness() // convert to [0, 1]
         {
             get
             {
-                float l = ((Color)this).GetBrightness();
-                return l;
+                return ((Color)this).GetBrightness();
             }
         }
     }

@@ -24,9 +24,9 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
 
                 if (this._previewImage == null && this.FrameHostType != null)
                 {
-                        // Requests a 256x256 image with 32x32 as the second size; a result that is
-                        // not a BitmapSource is cached as null and rebuilt on later reads.
-                        this._previewImage = ElementTypeUtils.GetPreviewImage(this.FrameHostType, new System.Drawing.Size(256,256),new System.Drawing.Size(32,32))  as BitmapSource;
+                        // Requests a 256x256 image with 32x32 as the second size; a type without a
+                        // preview gives null, which is rebuilt on later reads.
+                        this._previewImage = ElementTypeUtils.GetPreviewImage(this.FrameHostType, new System.Drawing.Size(256,256),new System.Drawing.Size(32,32));
                 }
                 return this._previewImage;
             }
