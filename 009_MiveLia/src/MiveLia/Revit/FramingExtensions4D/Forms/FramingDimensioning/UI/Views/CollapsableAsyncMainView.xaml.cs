@@ -125,8 +125,8 @@ namespace MiveLia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         }
 
         /// <summary>
-        /// Before the first resize this only sets the flag, because Width is overwritten at line
-        /// 80. OnWindowSizeChanged then calls this method again.
+        /// Before the first resize this only sets the flag, because OnWindowSizeChanged overwrites
+        /// Width then and calls this method again.
         /// </summary>
         public void SetStartAsCollapsed()
         {
